@@ -34,10 +34,10 @@ namespace Welrabex.Framework.UI
         {
             // expand to StretchImage if too small
             if ((logoPicture.Size.Height < logoPicture.Image.Height)
-            &&  (logoPicture.Size.Width  < logoPicture.Image.Width))
+            ||  (logoPicture.Size.Width  < logoPicture.Image.Width))
             {
-                // Stretches only when the box is smaller than the image in both height and width.
-                // If just one dimension is short, the else branch keeps CenterImage.
+                // Stretches when the box is smaller than the image in height or width, so the
+                // whole logo stays visible; only a box large enough both ways keeps CenterImage.
                 logoPicture.SizeMode = PictureBoxSizeMode.StretchImage;
             }
 
@@ -61,6 +61,7 @@ namespace Welrabex.Framework.UI
 		{
 			try
 			{
+				logoPicture.BackColor = GetBackgroundColor((Bitmap)logoPicture.Image);
 			}
 			catch(Exception)
 			{

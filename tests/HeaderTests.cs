@@ -44,9 +44,57 @@ namespace Welrabex.Framework.UI.Tests
 			}
 		}
 
+		[Fact]
+		public void ReverseSpinnerNegatesOnlyAPositiveSpeedAndStartTransitionRunsForward()
+		{
+			using(Header header = new Header())
+			{
+				Assert.Equal(8, header.TransitionVelocity);
+				header.ReverseSpinner();
+				Assert.Equal(-8, header.TransitionVelocity);
+				header.ReverseSpinner();
+				Assert.Equal(-8, header.TransitionVelocity);
+				header.StartTransition();
+				Assert.Equal(8, header.TransitionVelocity);
+			}
+		}
+
+		#endregion
+		//---------------------------------------------------------------------------
+		#region Logo
+
+		[Fact]
+		public void LogoBackgroundTakesTheImagesTopLeftPixel()
+		{
+			using(Header header = new Header())
+			{
+				PictureBox logo = Logo(header);
+				Assert.Equal(((Bitmap)logo.Image).GetPixel(0, 0).ToArgb(), logo.BackColor.ToArgb());
+			}
+		}
+
+		[Fact]
+		public void LogoStretchesWhenEitherSideIsShortAndCentresWhenBothFit()
+		{
+			using(Header header = new Header())
+			{
+				PictureBox logo = Logo(header);
+				header.Size = new Size(logo.Image.Width - 100, logo.Image.Height + 100);
+				Assert.Equal(PictureBoxSizeMode.StretchImage, logo.SizeMode);
+
+				header.Size = new Size(logo.Image.Width + 100, logo.Image.Height + 100);
+				Assert.Equal(PictureBoxSizeMode.CenterImage, logo.SizeMode);
+			}
+		}
+
 		#endregion
 		//---------------------------------------------------------------------------
 		#region Helper Methods
+
+		private static PictureBox Logo(Header header)
+		{
+			return header.Controls.OfType<PictureBox>().Single(c => !(c is Transition));
+		}
 
 		/// <summary>Finds the band and gives it an image black on the left half, white on the right.</summary>
 		private static Transition Band(Header header)
