@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Welrabex.Framework.UI.Example
 {
-	/// <summary>A form with a <C>Header</C> docked at its top, its band scrolling.</summary>
+	/// <summary>A form with a <c>Header</c> docked at its top, its band scrolling.</summary>
 	static class Program
 	{
 		[STAThread]

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Welrabex.Framework.UI
 {
-	/// <summary>Summary description for <C> Header</C>.</summary>
+	/// <summary>Summary description for <c>Header</c>.</summary>
 	public partial class Header : UserControl
 	{
 		#region Public Constructors

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Welrabex.Framework.UI.Tests
 {
-	/// <summary>Drives a <C>Header</C> as a caller's form would, and reads what it paints.</summary>
+	/// <summary>Drives a <c>Header</c> as a caller's form would, and reads what it paints.</summary>
 	public class HeaderTests
 	{
 		#region Band

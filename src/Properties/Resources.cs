@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace Welrabex.Framework.UI.Properties
 {
-	/// <summary>The images that <C>Header</C> shows, embedded in the assembly beside this file.</summary>
+	/// <summary>The images that <c>Header</c> shows, embedded in the assembly beside this file.</summary>
 	internal static class Resources
 	{
 		internal static Bitmap Bkrd6
